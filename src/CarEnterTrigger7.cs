@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class CarEnterTrigger7 : MonoBehaviour {
+
+
+	/// <summary>
+	/// Entering any collider tagged Shoulder drops this car's torque to 300.
+	/// </summary>
+	void OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.tag == "Shoulder") 
+		{
+			GameObject.Find ("VAZ2105").GetComponent<RCCCarControllerV2> ().engineTorque = 300;
+		}
+	}
+
+	/// <summary>
+	/// Leaving a Shoulder collider restores this car's torque to 1300.
+	/// </summary>
+	void OnTriggerExit(Collider col)
+	{
+		if (col.gameObject.tag == "Shoulder") 
+		{
+			GameObject.Find("VAZ2105").GetComponent<RCCCarControllerV2>().engineTorque = 1300;
+
+		}
+	}
+}
