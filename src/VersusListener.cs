@@ -3,7 +3,8 @@ using GooglePlayGames;
 using GooglePlayGames.BasicApi.Multiplayer;
 
 /// <summary>
-/// All callbacks are empty, so room progress, peer changes and incoming data are ignored.
+/// Hands whether the room connected on to the scene's MainGui; the other callbacks are empty, so
+/// room progress, peer changes and incoming data are ignored.
 /// </summary>
 public class VersusListener : GooglePlayGames.BasicApi.Multiplayer.RealTimeMultiplayerListener {
 	public Vector3 car1;
@@ -18,6 +19,7 @@ public class VersusListener : GooglePlayGames.BasicApi.Multiplayer.RealTimeMulti
 	
 	public void OnRoomConnected (bool success)
 	{
+		Object.FindObjectOfType<MainGui> ().OnRoomConnected (success);
 	}
 	
 	public void OnLeftRoom ()
