@@ -26,4 +26,106 @@ public class MenuTests : SceneTest
 		Assert.Equal(36, PlayerPrefs.GetInt("startet18"));
 		Assert.Equal(2, PlayerPrefs.GetInt("et36"));
 	}
+
+	// A level that fails, by its places or its startet, stays locked, and so do the levels after.
+	[Theory]
+	[InlineData("et3=3", "et4=4", "startet2=4")]
+	[InlineData("et3=1", "et4=2", "startet2=3")]
+	public void FailedLevelKeepsTheChainLocked(params string[] level2)
+	{
+		MainMenu menu = Program.MenuScene(level2.Concat(new[] { "et1=1", "et2=2", "startet1=2" }).ToArray());
+		Assert.Equal(new[] { "passed", "open", "locked" }, Levels(menu, 3));
+		Assert.Equal(2, menu.champ);
+	}
+
+	[Fact]
+	public void ChampFromAnEarlierSessionKeepsLevelsPassed()
+	{
+		MainMenu menu = Program.MenuScene(new[] { "champ=3" });
+		Assert.Equal(new[] { "passed", "passed", "open", "locked" }, Levels(menu, 4));
+		Assert.Equal(3, menu.champ);
+	}
+
+	// The bonuses go by the saved champ; the fourth also needs the places of et1..et18 to sum to 18.
+	[Theory]
+	[InlineData(false, 2, 600, "ACHIEVEMENT_ID_2")]
+	[InlineData(false, 16, 3500, "ACHIEVEMENT_ID_1", "ACHIEVEMENT_ID_2")]
+	[InlineData(false, 19, 6300, "ACHIEVEMENT_ID_1", "ACHIEVEMENT_ID_2", "ACHIEVEMENT_ID_3")]
+	[InlineData(true, 19, 11300, "ACHIEVEMENT_ID_1", "ACHIEVEMENT_ID_2", "ACHIEVEMENT_ID_3", "ACHIEVEMENT_ID_4")]
+	public void AchievementsAndLevelsAddToTheScore(bool firstPlaces, int champ, int score, params string[] reported)
+	{
+		var args = new List<string> { "champ=" + champ };
+		if (firstPlaces)
+			args.AddRange(Enumerable.Range(1, 18).Select(n => "et" + n + "=1"));
+		MainMenu menu = Program.MenuScene(args.ToArray());
+		Assert.Equal(score, PlayerPrefs.GetInt("Globallider"));
+		Assert.Equal(reported, PlayGamesPlatform.Instance.achievements.Keys.OrderBy(k => k));
+		Assert.All(PlayGamesPlatform.Instance.achievements.Values, v => Assert.Equal(100.0, v));
+	}
+
+	// Job 2
+	[Fact]
+	public void StageCounterFollowsChamp()
+	{
+		MainMenu menu = Make<MainMenu>("Main");
+		MenuIntChemp counter = Make<MenuIntChemp>("Counter");
+		counter.gameObject.AddComponent<UnityEngine.UI.Text>();
+		Program.Wire(counter, "completed");
+		counter.etap0 = 4;
+		counter.etap1 = 5;
+		counter.etap2 = 6;
+		counter.gameObject.SendMessage("Start");
+		foreach (var (champ, text) in new[] { (4, "0/2"), (5, "1/2"), (6, "2/2") })
+		{
+			Assert.False(counter.completed.active);
+			menu.champ = champ;
+			counter.gameObject.SendMessage("Update");
+			Assert.Equal(text, counter.GetComponent<UnityEngine.UI.Text>().text);
+		}
+		Assert.True(counter.completed.active);
+	}
+
+	// Job 3
+	[Fact]
+	public void ChampButtonSetsTheMenusChamp()
+	{
+		MainMenu menu = Make<MainMenu>("Main");
+		GetIntMain_Menu button = Make<GetIntMain_Menu>("Button");
+		button.champs = 7;
+		button.gameObject.SendMessage("ClickChamp");
+		Assert.Equal(7, menu.champ);
+	}
+
+	// Job 4: the mode saved by the button decides what Main shows.
+	[Fact]
+	public void GameModeChoosesMainsPanel()
+	{
+		Get_int_Phase button = Make<Get_int_Phase>("Button");
+		foreach (var (click, mode) in new[] { ("GetInt_Phese", 1), ("GetInt_Champ", 0) })
+		{
+			button.gameObject.SendMessage(click);
+			Assert.Equal(mode, PlayerPrefs.GetInt("Odinok"));
+			Main main = Make<Main>("Main");
+			Program.Wire(main, null);
+			main.gameObject.SendMessage("Start");
+			main.gameObject.SendMessage("Update");
+			Assert.Equal(mode == 1, main.T2.active);
+			Assert.Equal(mode == 0, main.T1.active);
+			main.gameObject.SetActive(false);
+		}
+	}
+
+	// Job 5
+	[Fact]
+	public void StageButtonsSaveTheirStartMark()
+	{
+		GetIntMain button = Make<GetIntMain>("Button");
+		for (int n = 1; n <= 18; n++)
+		{
+			button.stet = 100 + n;
+			button.gameObject.SendMessage("Click" + n);
+		}
+		for (int n = 1; n <= 18; n++)
+			Assert.Equal(100 + n, PlayerPrefs.GetInt("startet" + n));
+	}
 }
