@@ -57,7 +57,7 @@ public class MenuTests : SceneTest
 		var args = new List<string> { "champ=" + champ };
 		if (firstPlaces)
 			args.AddRange(Enumerable.Range(1, 18).Select(n => "et" + n + "=1"));
-		MainMenu menu = Program.MenuScene(args.ToArray());
+		Program.MenuScene(args.ToArray());
 		Assert.Equal(score, PlayerPrefs.GetInt("Globallider"));
 		Assert.Equal(reported, PlayGamesPlatform.Instance.achievements.Keys.OrderBy(k => k));
 		Assert.All(PlayGamesPlatform.Instance.achievements.Values, v => Assert.Equal(100.0, v));

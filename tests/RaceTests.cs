@@ -5,7 +5,7 @@ using Xunit;
 
 public class RaceTests : SceneTest
 {
-	static Main RaceScene(int first, int second, params int[] stages)
+	static void RaceScene(int first, int second, params int[] stages)
 	{
 		Make<Finish>("FINISH").Mesto = first;
 		Make<Finish2>("FINISH_2").Mesto = second;
@@ -15,7 +15,6 @@ public class RaceTests : SceneTest
 			typeof(Main).GetField("m" + n).SetValue(main, true);
 		main.gameObject.SendMessage("Start");
 		main.gameObject.SendMessage("Update");
-		return main;
 	}
 
 	// Job 6: each stage's two races copy their finish line's place into their own key.
