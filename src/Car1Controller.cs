@@ -26,11 +26,13 @@ public class Car1Controller : MonoBehaviour {
 		arr_x = System.BitConverter.GetBytes (x1);
 		arr_y = System.BitConverter.GetBytes (y1);
 		arr_z = System.BitConverter.GetBytes (z1);
-		// Three separate unreliable sends each frame, one per axis. The receiver cannot tell x, y
-		// and z apart, and any of them may be dropped or reordered.
-		GooglePlayGames.PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, arr_x);
-		GooglePlayGames.PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, arr_y);
-		GooglePlayGames.PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, arr_z);
+		// One unreliable send each frame holding x, y and z in that order, so a lost or late
+		// message never mixes the axes of two frames.
+		byte[] position = new byte[12];
+		arr_x.CopyTo (position, 0);
+		arr_y.CopyTo (position, 4);
+		arr_z.CopyTo (position, 8);
+		GooglePlayGames.PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, position);
 	}
 	/// <summary>
 	/// Only checks whether the first byte is 82. The value it builds is never used.

@@ -47,6 +47,7 @@ public class Garage_trans : MonoBehaviour {
 	private Vector3 oldPosition;
 	private float speed;
 	private float oldTime;
+	private int oldSets;
 	
 
 	public float timeLerp = 3;
@@ -93,6 +94,12 @@ public class Garage_trans : MonoBehaviour {
 		if(sets <= 0){
 				sets = 7; 	
 		}
+		// A new choice starts its move from where the camera is now.
+		if(sets != oldSets){
+			mPosition = oldPosition = transform.position;
+			oldTime = Time.time;
+			oldSets = sets;
+		}
 		
 		if (sets==1){
 			car1.gameObject.active = true;
@@ -102,8 +109,6 @@ public class Garage_trans : MonoBehaviour {
 				// branch rebases the start point and clock.
 				if(mPosition != distance1)
     {
-        // oldPosition and oldTime are only reset once a target is reached, so switching sets
-        // mid-move keeps the old start and elapsed time and the new move can jump partway.
         speed = (Time.time - oldTime) / timeLerp;
         mPosition = Vector3.Lerp (oldPosition, distance1, speed); 
         transform.position = mPosition;

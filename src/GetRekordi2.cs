@@ -18,13 +18,15 @@ public class GetRekordi2 : MonoBehaviour {
 
     void Update()
     {
-		// A total of 6 or less passes, e.g. places 3 and 3. Failing turns on nopassed and next2;
-		// passing never turns them off.
+		// A total of 6 or less passes, e.g. places 3 and 3. Each outcome hides the other's marks.
 		if(mesto <=6)
 		{
 			
 			passed.gameObject.active = true;
 			next.gameObject.active = true;
+			
+			nopassed.gameObject.active = false;
+			next2.gameObject.active = false;
 		}
 		else
 		{

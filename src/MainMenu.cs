@@ -325,60 +325,60 @@ public class MainMenu : MonoBehaviour
         // Each step can only raise champ to N+1 when level N's own condition holds. The following
         // ">=" check keeps levels passed in an earlier session unlocked even when their saved
         // values no longer match.
-        if(startet1 == 2 && mesto1 <= 6){champ = 2;}
+        if(startet1 == 2 && mesto1 <= 6 && champ < 2){champ = 2;}
 		// Each passed level adds 100 points. With all 18 passed and all four achievements that is
 		// 1800 + 1500 + 500 + 2500 + 5000 = 11300.
 		if(champ >=2){passed1.gameObject.active = true; start1.gameObject.active = false; block2.gameObject.active = false;Globallider += 100;}
 			
-		if(startet2 == 4 && mesto2 <= 6){champ = 3;}
+		if(startet2 == 4 && mesto2 <= 6 && champ < 3){champ = 3;}
 		if(champ >=3){passed2.gameObject.active = true; start2.gameObject.active = false; block3.gameObject.active = false;Globallider += 100;}
 			
-		if(startet3 == 6 && mesto3 <= 6){champ = 4;}
+		if(startet3 == 6 && mesto3 <= 6 && champ < 4){champ = 4;}
 		if(champ >=4){passed3.gameObject.active = true; start3.gameObject.active = false; block4.gameObject.active = false;Globallider += 100;}
 
-		if(startet4 == 8 && mesto4 <= 6){champ = 5;}
+		if(startet4 == 8 && mesto4 <= 6 && champ < 5){champ = 5;}
 		if(champ >=5){passed4.gameObject.active = true; start4.gameObject.active = false; block5.gameObject.active = false;Globallider += 100;}
 	
-		if(startet5 == 10 && mesto5 <= 6){champ = 6;}
+		if(startet5 == 10 && mesto5 <= 6 && champ < 6){champ = 6;}
 		if(champ >=6){passed5.gameObject.active = true; start5.gameObject.active = false; block6.gameObject.active = false;Globallider += 100;}
 
-		if(startet6 == 12 && mesto6 <= 6){champ = 7;}
+		if(startet6 == 12 && mesto6 <= 6 && champ < 7){champ = 7;}
 		if(champ >=7){passed6.gameObject.active = true; start6.gameObject.active = false; block7.gameObject.active = false;Globallider += 100;}
 
-		if(startet7 == 14 && mesto7 <= 6){champ = 8;}
+		if(startet7 == 14 && mesto7 <= 6 && champ < 8){champ = 8;}
 		if(champ >=8){passed7.gameObject.active = true; start7.gameObject.active = false; block8.gameObject.active = false;Globallider += 100;}
 
-		if(startet8 == 16 && mesto8 <= 6){champ = 9;}
+		if(startet8 == 16 && mesto8 <= 6 && champ < 9){champ = 9;}
 		if(champ >=9){passed8.gameObject.active = true; start8.gameObject.active = false; block9.gameObject.active = false;Globallider += 100;}
 
-		if(startet9 == 18 && mesto9 <= 6){champ = 10;}
+		if(startet9 == 18 && mesto9 <= 6 && champ < 10){champ = 10;}
 		if(champ >=10){passed9.gameObject.active = true; start9.gameObject.active = false; block10.gameObject.active = false;Globallider += 100;}
 
-		if(startet10 == 20 && mesto10 <= 6){champ = 11;}
+		if(startet10 == 20 && mesto10 <= 6 && champ < 11){champ = 11;}
 		if(champ >=11){passed10.gameObject.active = true; start10.gameObject.active = false; block11.gameObject.active = false;Globallider += 100;}
 
-		if(startet11 == 22 && mesto11 <= 6){champ = 12;}
+		if(startet11 == 22 && mesto11 <= 6 && champ < 12){champ = 12;}
 		if(champ >=12){passed11.gameObject.active = true; start11.gameObject.active = false; block12.gameObject.active = false;Globallider += 100;}
 
-		if(startet12 == 24 && mesto12 <= 6){champ = 13;}
+		if(startet12 == 24 && mesto12 <= 6 && champ < 13){champ = 13;}
 		if(champ >=13){passed12.gameObject.active = true; start12.gameObject.active = false; block13.gameObject.active = false;Globallider += 100;}
 
-		if(startet13 == 26 && mesto13 <= 6){champ = 14;}
+		if(startet13 == 26 && mesto13 <= 6 && champ < 14){champ = 14;}
 		if(champ >=14){passed13.gameObject.active = true; start13.gameObject.active = false; block14.gameObject.active = false;Globallider += 100;}
 
-		if(startet14 == 28 && mesto14 <= 6){champ = 15;}
+		if(startet14 == 28 && mesto14 <= 6 && champ < 15){champ = 15;}
 		if(champ >=15){passed14.gameObject.active = true; start14.gameObject.active = false; block15.gameObject.active = false;Globallider += 100;}
 
-		if(startet15 == 30 && mesto15 <= 6){champ = 16;}
+		if(startet15 == 30 && mesto15 <= 6 && champ < 16){champ = 16;}
 		if(champ >=16){passed15.gameObject.active = true; start15.gameObject.active = false; block16.gameObject.active = false;Globallider += 100;}
 
-		if(startet16 == 32 && mesto16 <= 6){champ = 17;}
+		if(startet16 == 32 && mesto16 <= 6 && champ < 17){champ = 17;}
 		if(champ >=17){passed16.gameObject.active = true; start16.gameObject.active = false; block17.gameObject.active = false;Globallider += 100;}
 
-		if(startet17 == 34 && mesto17 <= 6){champ = 18;}
+		if(startet17 == 34 && mesto17 <= 6 && champ < 18){champ = 18;}
 		if(champ >=18){passed17.gameObject.active = true; start17.gameObject.active = false; block18.gameObject.active = false;Globallider += 100;}
 
-		if(startet18 == 36 && mesto18 <= 6){champ = 19;}
+		if(startet18 == 36 && mesto18 <= 6 && champ < 19){champ = 19;}
 		// There is no block19, so the last level only shows its passed mark.
 		if(champ >=19){passed18.gameObject.active = true; start18.gameObject.active = false;Globallider += 100;}
 

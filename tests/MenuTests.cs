@@ -38,12 +38,15 @@ public class MenuTests : SceneTest
 		Assert.Equal(2, menu.champ);
 	}
 
-	[Fact]
-	public void ChampFromAnEarlierSessionKeepsLevelsPassed()
+	// Level 1 still passing on its own values doesn't lower the saved champ.
+	[Theory]
+	[InlineData("champ=3")]
+	[InlineData("champ=3", "et1=1", "et2=2", "startet1=2")]
+	public void ChampFromAnEarlierSessionKeepsLevelsPassed(params string[] saved)
 	{
-		MainMenu menu = Program.MenuScene(new[] { "champ=3" });
+		MainMenu menu = Program.MenuScene(saved);
 		Assert.Equal(new[] { "passed", "passed", "open", "locked" }, Levels(menu, 4));
-		Assert.Equal(3, menu.champ);
+		Assert.Equal(3, PlayerPrefs.GetInt("champ"));
 	}
 
 	// The bonuses go by the saved champ; the fourth also needs the places of et1..et18 to sum to 18.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using GooglePlayGames;
 using Xunit;
@@ -66,17 +67,17 @@ public class OnlineTests : SceneTest
 		Assert.False(games.signedIn);
 	}
 
-	// Job 22: the car sends x, y and z unreliably each frame; the other car stays at point2.
+	// Job 22: the car sends x, y and z in one unreliable message each frame; the other car stays at point2.
 	[Fact]
 	public void CarsBroadcastAndHoldTheirPositions()
 	{
 		Car1Controller car1 = Make<Car1Controller>("Car1");
 		car1.transform.position = new Vector3(1.5f, -2, 3);
 		car1.gameObject.SendMessage("Update");
-		var sent = PlayGamesPlatform.Instance.RealTime.sent;
-		Assert.Equal(new[] { 1.5f, -2, 3 }, sent.ConvertAll(m => BitConverter.ToSingle(m.data, 0)));
-		Assert.All(sent, m => Assert.Equal(4, m.data.Length));
-		Assert.All(sent, m => Assert.False(m.reliable));
+		var (reliable, data) = Assert.Single(PlayGamesPlatform.Instance.RealTime.sent);
+		Assert.False(reliable);
+		Assert.Equal(12, data.Length);
+		Assert.Equal(new[] { 1.5f, -2, 3 }, new[] { 0, 4, 8 }.Select(i => BitConverter.ToSingle(data, i)));
 		Car2Controller car2 = Make<Car2Controller>("Car2");
 		car2.point2 = new Vector3(4, 5, 6);
 		car2.gameObject.SendMessage("Update");

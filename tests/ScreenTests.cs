@@ -53,6 +53,7 @@ public class ScreenTests : SceneTest
 		Assert.False(garage.car3_L.active);
 		garage.distance1 = new Vector3(3, 0, 6);
 		garage.sets = 8;
+		garage.gameObject.SendMessage("Update"); // the first frame, at Start's time
 		Time.time = 1.5f;
 		garage.gameObject.SendMessage("Update");
 		Assert.Equal(1, garage.sets);
@@ -69,6 +70,7 @@ public class ScreenTests : SceneTest
 	{
 		Garage_trans garage = Garage(0);
 		garage.distance7 = new Vector3(7, 0, 0);
+		garage.gameObject.SendMessage("Update"); // the first frame, at Start's time
 		Time.time = 3;
 		garage.gameObject.SendMessage("Update");
 		Assert.Equal(7, garage.sets);
