@@ -39,7 +39,7 @@ public class Car1Controller : MonoBehaviour {
 	/// </summary>
 	public void OnRealTimeMessageReceived(bool isReliable, string senderId, byte[] data) {
 		if (data [0] == 82) {
-			float testik = (float)data [0];
+			float testik = data [0];
 		}
 	}
 }
