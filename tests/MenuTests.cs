@@ -11,7 +11,7 @@ public class MenuTests : SceneTest
 		return Enumerable.Range(1, count).Select(n => Program.Status(menu, n)).ToList();
 	}
 
-	// Job 1: every level placed 1 and 2 with both races started passes.
+	// Every level placed 1 and 2 with both races started passes.
 	[Fact]
 	public void MenuPassesEachLevelAndSavesProgress()
 	{
@@ -66,7 +66,6 @@ public class MenuTests : SceneTest
 		Assert.All(PlayGamesPlatform.Instance.achievements.Values, v => Assert.Equal(100.0, v));
 	}
 
-	// Job 2
 	[Fact]
 	public void StageCounterFollowsChamp()
 	{
@@ -88,7 +87,6 @@ public class MenuTests : SceneTest
 		Assert.True(counter.completed.active);
 	}
 
-	// Job 3
 	[Fact]
 	public void ChampButtonSetsTheMenusChamp()
 	{
@@ -99,7 +97,7 @@ public class MenuTests : SceneTest
 		Assert.Equal(7, menu.champ);
 	}
 
-	// Job 4: the mode saved by the button decides what Main shows.
+	// The mode saved by the button decides what Main shows.
 	[Fact]
 	public void GameModeChoosesMainsPanel()
 	{
@@ -118,7 +116,6 @@ public class MenuTests : SceneTest
 		}
 	}
 
-	// Job 5
 	[Fact]
 	public void StageButtonsSaveTheirStartMark()
 	{

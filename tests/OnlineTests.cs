@@ -6,7 +6,7 @@ using Xunit;
 
 public class OnlineTests : SceneTest
 {
-	// Job 21: each way into the room opens it with a new listener, and the room shows the game.
+	// Each way into the room opens it with a new listener, and the room shows the game.
 	[Fact]
 	public void RoomShowsTheGameWhenItConnects()
 	{
@@ -24,7 +24,7 @@ public class OnlineTests : SceneTest
 		}
 	}
 
-	// Job 19: the label shows its root's name and turns away from the local player once it is there.
+	// The label shows its root's name and turns away from the local player once it is there.
 	[Fact]
 	public void NameLabelFacesAwayFromTheLocalPlayer()
 	{
@@ -48,7 +48,6 @@ public class OnlineTests : SceneTest
 		Assert.Equal(new Vector3(-0.6f, 0.8f, 0), label.transform.forward);
 	}
 
-	// Job 20
 	[Fact]
 	public void ConnectSignsInAndShowsTheScores()
 	{
@@ -67,7 +66,7 @@ public class OnlineTests : SceneTest
 		Assert.False(games.signedIn);
 	}
 
-	// Job 22: the car sends x, y and z in one unreliable message each frame; the other car stays at point2.
+	// The car sends x, y and z in one unreliable message each frame; the other car stays at point2.
 	[Fact]
 	public void CarsBroadcastAndHoldTheirPositions()
 	{

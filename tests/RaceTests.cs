@@ -17,7 +17,7 @@ public class RaceTests : SceneTest
 		main.gameObject.SendMessage("Update");
 	}
 
-	// Job 6: each stage's two races copy their finish line's place into their own key.
+	// Each stage's two races copy their finish line's place into their own key.
 	[Fact]
 	public void MainSavesEachRacesPlace()
 	{
@@ -56,7 +56,6 @@ public class RaceTests : SceneTest
 		line.gameObject.SendMessage("OnTriggerEnter", car.AddComponent<Collider>());
 	}
 
-	// Job 7
 	[Fact]
 	public void PlayerFirstOverTheLineTakesFirstPlace()
 	{
@@ -84,7 +83,7 @@ public class RaceTests : SceneTest
 		return screen;
 	}
 
-	// Job 8: each stage button sums its stage's two places for the screen.
+	// Each stage button sums its stage's two places for the screen.
 	[Fact]
 	public void ResultScreenShowsTheStagesSum()
 	{
@@ -122,7 +121,7 @@ public class RaceTests : SceneTest
 			Assert.Equal(m == medal, ((GameObject)typeof(GetRekordi2).GetField(m).GetValue(screen)).active);
 	}
 
-	// Job 9: stage 1 zeroes both places; the others their first and FINISH_2's Mesto.
+	// Stage 1 zeroes both places; the others their first and FINISH_2's Mesto.
 	[Fact]
 	public void StageResetZeroesTheStagesPlaces()
 	{
@@ -149,7 +148,7 @@ public class RaceTests : SceneTest
 		return text.text;
 	}
 
-	// Job 15: the timer counts the race's seconds, each display reads its own timer.
+	// The timer counts the race's seconds, each display reads its own timer.
 	[Theory]
 	[InlineData(typeof(TimerLiders1), "TextTimer")]
 	[InlineData(typeof(TimerLiders2), "TextTimer2")]
@@ -170,7 +169,6 @@ public class RaceTests : SceneTest
 		Assert.Equal("61:40:25", Shown(typeof(TimerLiders1)));
 	}
 
-	// Job 16
 	[Theory]
 	[InlineData(typeof(CarEnterTrigger1), "AZLK408", 900)]
 	[InlineData(typeof(CarEnterTrigger2), "VAZ2101", 1000)]
@@ -195,7 +193,6 @@ public class RaceTests : SceneTest
 		Assert.Equal(torque, controller.engineTorque);
 	}
 
-	// Job 17
 	[Fact]
 	public void SpeedEffectShowsFromFive()
 	{
@@ -210,7 +207,6 @@ public class RaceTests : SceneTest
 		}
 	}
 
-	// Job 18
 	[Fact]
 	public void CollisionSetsTheMark()
 	{

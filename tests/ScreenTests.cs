@@ -4,7 +4,6 @@ using Xunit;
 
 public class ScreenTests : SceneTest
 {
-	// Job 10
 	[Fact]
 	public void CameraButtonsSetMainsCameras()
 	{
@@ -16,7 +15,7 @@ public class ScreenTests : SceneTest
 		Assert.Equal(0, main.cameras);
 	}
 
-	// Job 11: Settings 0, 1, 2, 3 show g2, g1, g3, g4 alone.
+	// Settings 0, 1, 2, 3 show g2, g1, g3, g4 alone.
 	[Fact]
 	public void GraphicsIndicatorFollowsSettings()
 	{
@@ -43,7 +42,7 @@ public class ScreenTests : SceneTest
 		return garage;
 	}
 
-	// Job 12: champ 3 unlocks car2; stepping past car 7 comes back to car 1 and moves to it.
+	// A champ of 3 unlocks car2; stepping past car 7 comes back to car 1 and moves to it.
 	[Fact]
 	public void GarageShowsTheChosenCarAndMovesToIt()
 	{
@@ -90,7 +89,6 @@ public class ScreenTests : SceneTest
 		Assert.Equal(!unlocked, garage.car7_B.active);
 	}
 
-	// Job 13
 	[Fact]
 	public void PauseStopsTimeAndSound()
 	{
@@ -103,7 +101,6 @@ public class ScreenTests : SceneTest
 		Assert.False(AudioListener.pause);
 	}
 
-	// Job 14
 	[Fact]
 	public void LoadingALevelEndsTheSceneAndExitSignsOut()
 	{
